@@ -335,9 +335,9 @@ namespace MibeNia {
                     if (0 < VsplitCount) {
                         // expand縦分割
                         for (localy = 0; localy < VsplitCount - 1; localy++) {
-                            // With a single column only the center column is visible, so the rows
-                            // are added there, not at column 0.
-                            if (localy == 0 && HsplitCount == 1) {
+                            // With a single column only the center column is visible, so every
+                            // row is added there, not at column 0.
+                            if (HsplitCount == 1) {
                                 // 横分割数が1なら、元の値を使ってsplitしなければならない。
                                 NotifySplit(
                                 new Point((Int32)Horizontal.Center, (Int32)Vertical.Center),
@@ -378,7 +378,9 @@ namespace MibeNia {
                         }
                         else {
                             // 縦分割数が2 or 3なら、y座標はattributeに従う
-                            this.SetAreaRealHeight(localx, localy, targetWidth);
+                            // A single column is the center one, as in the split above.
+                            this.SetAreaRealHeight(HsplitCount == 1 ? (Int32)Horizontal.Center : localx,
+                                                   localy, targetWidth);
                         }
                     }
                 }

@@ -94,6 +94,18 @@ namespace MibeNia.Tests
         }
 
         [Fact]
+        public void RowsOfASingleColumnAreRestoredInIt()
+        {
+            ProfileItemType item = Profile(1280, 800, new uint[] { 1280 }, new uint[] { 200, 300, 300 });
+
+            ProfileItemType.MonitorType back = Edit(item, overlay => { }).Monitors[0];
+
+            Assert.Equal(3, back.VSize[0].Length);
+            Assert.InRange(back.VSize[0][0], 198u, 202u);
+            Assert.InRange(back.VSize[0][2], 298u, 302u);
+        }
+
+        [Fact]
         public void EditInTheMainWindowKeepsOkAndDropsCancel()
         {
             using (TempProfile profile = new TempProfile())
