@@ -17,9 +17,9 @@ namespace MibeNia
         private SettingsDataClass settings;
 
         /// <summary>
-        /// The settings as loaded, to tell whether ShowInTaskbar changed.
+        /// ShowInTaskbar as loaded: the resident part is told to add or remove its icon when it changes.
         /// </summary>
-        private SettingsDataClass loadedSettings;
+        private bool loadedShowInTaskbar;
 
         /// <summary>
         /// The one help window, hidden rather than closed between uses.
@@ -46,7 +46,7 @@ namespace MibeNia
             {
                 settings = iniProc.LoadFromDefault();
             }
-            loadedSettings = (SettingsDataClass)settings.Clone();
+            loadedShowInTaskbar = settings.ShowInTaskbar;
 
             checkBoxEnableScreenSplit.Checked = settings.EnableScreenSplit;
             checkBoxLaunchAutomatically.Checked = settings.LaunchAutomatically;
@@ -103,10 +103,6 @@ namespace MibeNia
         /// </summary>
         private void buttonNew_Click(object sender, EventArgs e)
         {
-            if (settings.ProfileCount >= Program.MaxProfileCount)
-            {
-                return;
-            }
             ProfileItemType item = settings.ProfileItems[(int)settings.SelectedNumber].DeepCopy();
             item.ProfileName = Properties.Resources.IDS_PROFILE_CUSTOM;
             settings.ProfileItems.Add(item);
@@ -119,10 +115,6 @@ namespace MibeNia
         private void buttonDelete_Click(object sender, EventArgs e)
         {
             int index = (int)settings.SelectedNumber;
-            if (index < Program.MaxTemplateCount)
-            {
-                return;
-            }
             if (MessageBox.Show(this, Properties.Resources.IDS_MSG_DELETE_PROFILE, Text,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
@@ -153,7 +145,7 @@ namespace MibeNia
             settings.ShowInTaskbar = checkBoxShowInTaskbar.Checked;
             iniProc.SaveToProfile(settings);
 
-            if (settings.ShowInTaskbar != loadedSettings.ShowInTaskbar)
+            if (settings.ShowInTaskbar != loadedShowInTaskbar)
             {
                 Broadcast(settings.ShowInTaskbar ? Program.TSUMsgSubTrayIconAdd : Program.TSUMsgSubTrayIconDelete);
             }
