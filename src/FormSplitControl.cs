@@ -290,11 +290,12 @@ namespace MibeNia
                     Screen s = Screen.AllScreens[i];
                     NativeMethods.SetWindowPos(fss[i].Handle, this.Handle, s.WorkingArea.Left, s.WorkingArea.Top,
                         s.WorkingArea.Width, s.WorkingArea.Height, NativeMethods.SetWindowPosFlags.ShowWindow);
-                    // Secondary overlays are only shown while the second-screen option is checked.
-                    if ((Screen.AllScreens[i].Primary) || (!Screen.AllScreens[i].Primary && m_bChecked))
-                    {
-                        fss[i].Show();
-                    }
+                    // Every overlay is shown, as SWP_SHOWWINDOW does on Windows, so that each
+                    // restores its profile now: a form that is never shown never paints under
+                    // Mono. A secondary overlay whose display is not split hides itself again
+                    // (UpdateFromProfile), so it shows only while the second-screen option is
+                    // checked.
+                    fss[i].Show();
                     NativeMethods.SetWindowTopmost(fss[i].Handle);
                 }
                 IsShowSplitScreen = true;

@@ -178,7 +178,7 @@ namespace MibeNia.Tests
     
         [Fact]
         [Trait("Display", "Two")]
-        public void SecondDisplayOverlayFollowsTheCheckBoxAndOkKeepsBothDisplays()
+        public void SecondDisplayIsSplitWhileTheCheckBoxIsTickedAndOkKeepsBothDisplays()
         {
             Assert.Equal(2, Screen.AllScreens.Length);
             ProfileItemType item = Profile(1280, 800, new uint[] { 640, 640 }, new uint[] { 800 }, new uint[] { 800 });
@@ -195,10 +195,14 @@ namespace MibeNia.Tests
                     bool hidden = second.Visible;
                     box.Checked = true;
                     Ui.Pump(300);
+                    Split(Cell(second, "H2V2"), Orientation.Vertical);
+                    Ui.Pump(300);
                     bool shown = second.Visible;
                     box.Checked = false;
                     Ui.Pump(300);
                     secondVisible = new[] { hidden, shown, second.Visible };
+                    box.Checked = true;
+                    Ui.Pump(300);
                 });
                 editor.ShowDialog();
                 editor.SwapProfileItemMonInfo();
@@ -209,7 +213,8 @@ namespace MibeNia.Tests
                 Screen secondary = Screen.AllScreens.Single(s => !s.Primary);
                 Assert.Equal(2, editor.ProfileItem.Monitors.Length);
                 Assert.Equal(item.Monitors[0].HSize, editor.ProfileItem.Monitors[0].HSize);
-                Assert.Equal(new uint[] { (uint)secondary.Bounds.Width }, editor.ProfileItem.Monitors[1].HSize);
+                Assert.Equal(2, editor.ProfileItem.Monitors[1].HSize.Length);
+                Assert.Equal((uint)secondary.Bounds.Width, (uint)editor.ProfileItem.Monitors[1].HSize.Sum(v => (long)v));
             }
         }
     }
