@@ -43,9 +43,12 @@ namespace MibeNia
         private void FormHelp_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling keeps the form and its loaded help alive for reopening. Hide then makes
-            // the close look finished to the user.
-            e.Cancel = true;
-            Hide();
+            // the close look finished to the user. Any other reason, such as logging off, closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         /// <summary>

@@ -138,6 +138,13 @@ namespace MibeNia.Tests
                 Assert.True(help.Visible);
                 Ui.Click(help, "buttonOK");
                 Assert.False(help.Visible);
+
+                // Logging off closes it for good, as it does every other window.
+                Ui.Click(form, "buttonHelp");
+                FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                typeof(Form).GetMethod("OnFormClosing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(help, new object[] { shutdown });
+                Assert.False(shutdown.Cancel);
                 help.Dispose();
             }
         }
