@@ -20,6 +20,10 @@ namespace MibeNia
             {
                 components.Dispose();
             }
+            if (disposing && (cutCursor != null))
+            {
+                cutCursor.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -145,7 +149,10 @@ namespace MibeNia
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The name must match the embedded resource's manifest name, meaning the default
             // namespace plus the folder path.
-            cutCursor = new Cursor(assembly.GetManifestResourceStream("MibeNia.Cursor.Cut.cur"));
+            using (System.IO.Stream cutStream = assembly.GetManifestResourceStream("MibeNia.Cursor.Cut.cur"))
+            {
+                cutCursor = new Cursor(cutStream);
+            }
             // コンストラクタ
             notifyCloseFunc = null;
             notifySplitFunc = null;
@@ -202,7 +209,7 @@ namespace MibeNia
             if (orient == Orientation.Vertical)
             {
                 ret = new Rectangle(this.ClientRectangle.Width / 2, this.ClientRectangle.Top,
-                                    this.ClientRectangle.Width / 2, this.ClientRectangle.Bottom);
+                                    0, this.ClientRectangle.Bottom);
                 // Inflate widens the rectangle by splitCenterLineSize on both sides of the centre
                 // x, so this is the area invalidated when focus changes.
                 ret.Inflate(this.splitCenterLineSize, 0);
@@ -210,7 +217,7 @@ namespace MibeNia
             else
             {
                 ret = new Rectangle(this.ClientRectangle.Left, this.ClientRectangle.Height / 2,
-                                    this.ClientRectangle.Right, this.ClientRectangle.Height / 2);
+                                    this.ClientRectangle.Right, 0);
                 ret.Inflate(0, this.splitCenterLineSize);
             }
             return ret;
@@ -246,6 +253,8 @@ namespace MibeNia
 					       this.ClientRectangle.Width / 2, this.ClientRectangle.Top, 
 						   this.ClientRectangle.Width / 2, this.ClientRectangle.Bottom);
             }
+            penLine.Dispose();
+            penBack.Dispose();
         }
 
         /// <summary>
@@ -293,7 +302,7 @@ namespace MibeNia
             {
                 if (this.bEraseBackground)
                 {
-					g.FillRectangle(new SolidBrush(Color.Green), this.ClientRectangle);
+					g.FillRectangle(Brushes.Green, this.ClientRectangle);
                     this.bEraseBackground = false;
                 }
                 if (this.HSplitterDraw)

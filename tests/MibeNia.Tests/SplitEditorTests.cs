@@ -124,6 +124,32 @@ namespace MibeNia.Tests
         }
 
         [Fact]
+        public void FocusingACutLineRepaintsItsBandAlone()
+        {
+            ProfileItemType item = Profile(1280, 800, new uint[] { 1280 }, new uint[] { 800 });
+            System.Collections.Generic.List<System.Drawing.Rectangle> repainted = new System.Collections.Generic.List<System.Drawing.Rectangle>();
+            System.Drawing.Size size = System.Drawing.Size.Empty;
+
+            Edit(item, overlay =>
+            {
+                SplitPanelControl center = Cell(overlay, "H2V2");
+                size = center.ClientSize;
+                center.Invalidated += (s, e) => repainted.Add(e.InvalidRect);
+                // Off and on again, since the pointer may already rest on a line.
+                foreach (Orientation orientation in new[] { Orientation.Vertical, Orientation.Horizontal })
+                {
+                    center.SetFocusSplitter(orientation, false);
+                    center.SetFocusSplitter(orientation, true);
+                }
+            });
+
+            Assert.NotEmpty(repainted);
+            Assert.All(repainted, r => Assert.True(
+                (r.Width <= 16 && r.Left < size.Width / 2 && size.Width / 2 < r.Right) ||
+                (r.Height <= 16 && r.Top < size.Height / 2 && size.Height / 2 < r.Bottom)));
+        }
+
+        [Fact]
         public void CancelLeavesTheProfileAsItWas()
         {
             ProfileItemType item = Profile(1280, 800, new uint[] { 640, 640 }, new uint[] { 800 }, new uint[] { 800 });
