@@ -26,6 +26,7 @@ namespace MibeNia
             {
                 components.Dispose();
             }
+            Microsoft.Win32.SystemEvents.DisplaySettingsChanged -= new EventHandler(displaySettingChanged);
             if (disposing && (fss != null))
             {
                 for (int i = 0; i < fss.Length; i++)
@@ -333,13 +334,16 @@ namespace MibeNia
                         r.Width = s.Bounds.Right-s.WorkingArea.Right;
                         g.FillRectangle(bg, r);
                     }
-                    if(s.Bounds.Bottom<s.WorkingArea.Bottom)
+                    if(s.WorkingArea.Bottom<s.Bounds.Bottom)
                     {
                         Rectangle r=s.Bounds;
-                        r.Height=s.WorkingArea.Bottom-s.Bounds.Bottom;
+                        r.Y=s.WorkingArea.Bottom;
+                        r.Height=s.Bounds.Bottom-s.WorkingArea.Bottom;
                         g.FillRectangle(bg, r);
                     }
                 }
+                bb.Dispose();
+                bg.Dispose();
                             }
             finally
             {
