@@ -66,7 +66,7 @@ namespace MibeNia
 		/// <summary>
 		/// The profile path.
 		/// </summary>
-		private string ProfileName;
+		private string ProfilePath;
 
 		/// <summary>
 		/// Constractor.
@@ -79,7 +79,7 @@ namespace MibeNia
 			// construction keeps later writes from failing.
 			Directory.CreateDirectory(dir);
 
-			ProfileName = dir + FileProfile;
+			ProfilePath = dir + FileProfile;
 		}
 
 		private int b2i(bool v)
@@ -105,7 +105,7 @@ namespace MibeNia
 		/// <param name="val">Profile data.</param>
 		public void SaveToProfile(SettingsDataClass val)
 		{
-			saveToIni(ProfileName, val);
+			saveToIni(ProfilePath, val);
 		}
 
 		/// <summary>
@@ -116,7 +116,7 @@ namespace MibeNia
 			SettingsDataClass dat = new SettingsDataClass();
 			// Writes the defaults of a freshly constructed SettingsDataClass over the profile
 			// file.
-			saveToIni(ProfileName, dat);
+			saveToIni(ProfilePath, dat);
 		}
 
 		/// <summary>
@@ -130,34 +130,34 @@ namespace MibeNia
 			// Only the names of the first four profile sections are overwritten with localized
 			// texts; their other keys are left as they are.
 			NativeMethods.WritePrivateProfileString(String.Format(SectionNames.ProfileItem, 1), ProfileItemKeys.ProfileName,
-				Properties.Resources.IDS_PROFILE_WSVL, ProfileName);
+				Properties.Resources.IDS_PROFILE_WSVL, ProfilePath);
 			NativeMethods.WritePrivateProfileString(String.Format(SectionNames.ProfileItem, 2), ProfileItemKeys.ProfileName,
-				Properties.Resources.IDS_PROFILE_WSVR, ProfileName);
+				Properties.Resources.IDS_PROFILE_WSVR, ProfilePath);
 			NativeMethods.WritePrivateProfileString(String.Format(SectionNames.ProfileItem, 3), ProfileItemKeys.ProfileName,
-				Properties.Resources.IDS_PROFILE_SSVL, ProfileName);
+				Properties.Resources.IDS_PROFILE_SSVL, ProfilePath);
 			NativeMethods.WritePrivateProfileString(String.Format(SectionNames.ProfileItem, 4), ProfileItemKeys.ProfileName,
-				Properties.Resources.IDS_PROFILE_SSVR, ProfileName);
+				Properties.Resources.IDS_PROFILE_SSVR, ProfilePath);
 
 			// The system default LCID is stored as a decimal number so the resident part can tell
 			// which language the texts were written in.
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Lang, String.Format("{0}", NativeMethods.GetSystemDefaultLCID()), ProfileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.AppName, Properties.Resources.IDS_APPLICATION_NAME, ProfileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Exit, Properties.Resources.IDS_EXIT, ProfileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Settings, Properties.Resources.IDS_SETTINGS, ProfileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.TurnOn, Properties.Resources.IDS_TURNONSPLIT, ProfileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.TurnOff, Properties.Resources.IDS_TURNOFFSPLIT, ProfileName);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Lang, String.Format("{0}", NativeMethods.GetSystemDefaultLCID()), ProfilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.AppName, Properties.Resources.IDS_APPLICATION_NAME, ProfilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Exit, Properties.Resources.IDS_EXIT, ProfilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.Settings, Properties.Resources.IDS_SETTINGS, ProfilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.TurnOn, Properties.Resources.IDS_TURNONSPLIT, ProfilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Localize, LocalizeKeys.TurnOff, Properties.Resources.IDS_TURNOFFSPLIT, ProfilePath);
 		}
 		/// <summary>
 		/// Save profile.
 		/// </summary>
-		private void saveToIni(string profileName, SettingsDataClass val)
+		private void saveToIni(string profilePath, SettingsDataClass val)
 		{
 			//SelectProfile
-			NativeMethods.WritePrivateProfileString(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, val.ProfileCount.ToString(), profileName);
+			NativeMethods.WritePrivateProfileString(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, val.ProfileCount.ToString(), profilePath);
 			// The file stores the selected profile one-based, matching the Profile01 section
 			// numbering; loadFromIni subtracts one again, so both sides must change together.
 			uint selectedNumber = val.SelectedNumber + 1;
-			NativeMethods.WritePrivateProfileString(SectionNames.ProfileInfo, ProfileInfoKeys.SelectedNumber, selectedNumber.ToString(), profileName);
+			NativeMethods.WritePrivateProfileString(SectionNames.ProfileInfo, ProfileInfoKeys.SelectedNumber, selectedNumber.ToString(), profilePath);
 			for(int p = 0; p < val.ProfileCount; p++)
 			{
 				ProfileItemType pitem = val.ProfileItems[p];
@@ -165,24 +165,24 @@ namespace MibeNia
 
 				// Passing null key and value deletes the whole section first, so monitors or split
 				// entries left from a larger earlier layout do not survive and get read back.
-				NativeMethods.WritePrivateProfileStringByPtr(sectionProfile, IntPtr.Zero, IntPtr.Zero, profileName);
+				NativeMethods.WritePrivateProfileStringByPtr(sectionProfile, IntPtr.Zero, IntPtr.Zero, profilePath);
 
-				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.EnableSplit, b2i(pitem.EnableSplit).ToString(), profileName);
-				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.DispList, b2i(pitem.DispList).ToString(), profileName);
-				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.ProfileName, pitem.ProfileName.ToString(), profileName);
+				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.EnableSplit, b2i(pitem.EnableSplit).ToString(), profilePath);
+				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.DispList, b2i(pitem.DispList).ToString(), profilePath);
+				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.ProfileName, pitem.ProfileName.ToString(), profilePath);
 				// Shortcut keys are written as "0x" plus eight hex digits; the reader parses them
 				// with base 16, which accepts that prefix.
-				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.ProfileSCKey, String.Format("0x{0,0:X8}", pitem.ProfileSCKey), profileName);
+				NativeMethods.WritePrivateProfileString(sectionProfile, ProfileItemKeys.ProfileSCKey, String.Format("0x{0,0:X8}", pitem.ProfileSCKey), profilePath);
 
 				for(int m = 0; m < pitem.Monitors.Length; m++)
 				{
-					NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSize, m + 1), pitem.Monitors[m].Resolution.Width.ToString(), profileName);
-					NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonVSize, m + 1), pitem.Monitors[m].Resolution.Height.ToString(), profileName);
+					NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSize, m + 1), pitem.Monitors[m].Resolution.Width.ToString(), profilePath);
+					NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonVSize, m + 1), pitem.Monitors[m].Resolution.Height.ToString(), profilePath);
 
 					for(int nh = 0; nh < pitem.Monitors[m].HSize.Length; nh++)
 					{
 						string str = String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1));
-						NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), pitem.Monitors[m].HSize[nh].ToString(), profileName);
+						NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), pitem.Monitors[m].HSize[nh].ToString(), profilePath);
 					}
 					for(int vi = 0; vi < pitem.Monitors[m].VSize.Length; vi++)
 					{
@@ -192,7 +192,7 @@ namespace MibeNia
 						{
 							for(int nv = 0; nv < pitem.Monitors[m].VSize[vi].Length; nv++)
 							{
-								NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSizeVSplit, (m + 1), (vi + 1), (nv + 1)), pitem.Monitors[m].VSize[vi][nv].ToString(), profileName);
+								NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSizeVSplit, (m + 1), (vi + 1), (nv + 1)), pitem.Monitors[m].VSize[vi][nv].ToString(), profilePath);
 							}
 						}
 					}
@@ -200,17 +200,17 @@ namespace MibeNia
 			}
 
 			//Option
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ChangeNextSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.ChangeNext), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ChangePrevSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.ChangePrev), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToTopSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToTop), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToLeftSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToLeft), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToRightSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToRight), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToBottomSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToBottom), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.MoveWindowSCKeyIndex, val.ShortCutKey.MoveWindowIndex.ToString(), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.LaunchAutomatically, b2i(val.LaunchAutomatically).ToString(), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ShowPreviewWindow, b2i(val.ShowPreviewWindow).ToString(), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.EnableScreenSplit, b2i(val.EnableScreenSplit).ToString(), profileName);
-			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ShowInTaskbar, b2i(val.ShowInTaskbar).ToString(), profileName);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ChangeNextSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.ChangeNext), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ChangePrevSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.ChangePrev), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToTopSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToTop), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToLeftSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToLeft), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToRightSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToRight), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.SnapToBottomSCKey, String.Format("0x{0,0:X8}", val.ShortCutKey.SnapToBottom), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.MoveWindowSCKeyIndex, val.ShortCutKey.MoveWindowIndex.ToString(), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.LaunchAutomatically, b2i(val.LaunchAutomatically).ToString(), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ShowPreviewWindow, b2i(val.ShowPreviewWindow).ToString(), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.EnableScreenSplit, b2i(val.EnableScreenSplit).ToString(), profilePath);
+			NativeMethods.WritePrivateProfileString(SectionNames.Option, OptionKeys.ShowInTaskbar, b2i(val.ShowInTaskbar).ToString(), profilePath);
 			
 		}
 
@@ -219,7 +219,7 @@ namespace MibeNia
 		/// </summary>
 		public SettingsDataClass LoadFromProfile()
 		{
-			return loadFromIni(ProfileName);
+			return loadFromIni(ProfilePath);
 		}
 		/// <summary>
 		/// Never reads default.ini; it returns the built-in defaults.
@@ -229,23 +229,23 @@ namespace MibeNia
 			return new SettingsDataClass();
 		}
 
-		private SettingsDataClass loadFromIni(string profileName)
+		private SettingsDataClass loadFromIni(string profilePath)
 		{
 			SettingsDataClass ret = new SettingsDataClass();
 			// Name and shortcut values longer than the buffer's capacity are truncated by the API.
 			StringBuilder sbText = new StringBuilder(1024);
 
 			// ProfileInfo
-			uint ProfileCount     = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, 4, profileName);
+			uint ProfileCount     = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, 4, profilePath);
 			// A missing key yields 1, which becomes index 0 below; a stored 0 wraps the unsigned
 			// value to uint.MaxValue.
-			ret.SelectedNumber = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.SelectedNumber, 1, profileName);
+			ret.SelectedNumber = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.SelectedNumber, 1, profilePath);
 			ret.SelectedNumber = ret.SelectedNumber - 1;
 			// Option
-			ret.LaunchAutomatically = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.LaunchAutomatically, 1, profileName));
-			ret.EnableScreenSplit = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.EnableScreenSplit, 1, profileName));
-			ret.ShowInTaskbar = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.ShowInTaskbar, 1, profileName));
-			ret.ShowPreviewWindow = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.ShowPreviewWindow, 1, profileName));
+			ret.LaunchAutomatically = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.LaunchAutomatically, 1, profilePath));
+			ret.EnableScreenSplit = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.EnableScreenSplit, 1, profilePath));
+			ret.ShowInTaskbar = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.ShowInTaskbar, 1, profilePath));
+			ret.ShowPreviewWindow = ui2b(NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.ShowPreviewWindow, 1, profilePath));
 
 			// Defaults from the SettingsDataClass constructor are discarded so that only profiles
 			// found in the file are kept.
@@ -256,13 +256,13 @@ namespace MibeNia
 				string sectionProfile = string.Format(SectionNames.ProfileItem, p + 1);
 
 				ProfileItemType pitem = new ProfileItemType();
-				pitem.DispList = ui2b(NativeMethods.GetPrivateProfileInt(sectionProfile, ProfileItemKeys.DispList, 1, profileName));
-				pitem.EnableSplit = ui2b(NativeMethods.GetPrivateProfileInt(sectionProfile, ProfileItemKeys.EnableSplit, 1, profileName));
+				pitem.DispList = ui2b(NativeMethods.GetPrivateProfileInt(sectionProfile, ProfileItemKeys.DispList, 1, profilePath));
+				pitem.EnableSplit = ui2b(NativeMethods.GetPrivateProfileInt(sectionProfile, ProfileItemKeys.EnableSplit, 1, profilePath));
 
-				NativeMethods.GetPrivateProfileString(sectionProfile, ProfileItemKeys.ProfileName, "", sbText, (uint)sbText.Capacity, profileName);
+				NativeMethods.GetPrivateProfileString(sectionProfile, ProfileItemKeys.ProfileName, "", sbText, (uint)sbText.Capacity, profilePath);
 				pitem.ProfileName = sbText.ToString();
 
-				NativeMethods.GetPrivateProfileString(sectionProfile, ProfileItemKeys.ProfileSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+				NativeMethods.GetPrivateProfileString(sectionProfile, ProfileItemKeys.ProfileSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 				// An absent key leaves the value set by the ProfileItemType constructor; malformed
 				// hex text makes Convert throw.
 				if(sbText.Length > 0)
@@ -276,8 +276,8 @@ namespace MibeNia
 				for(int m = 0; m < 255; ++m)
 				{
 					ProfileItemType.MonitorType monitor = new ProfileItemType.MonitorType();
-					monitor.Resolution.Width = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSize, m + 1), 0, profileName);
-					monitor.Resolution.Height = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonVSize, m + 1), 0, profileName);
+					monitor.Resolution.Width = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSize, m + 1), 0, profilePath);
+					monitor.Resolution.Height = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonVSize, m + 1), 0, profilePath);
 					if(monitor.Resolution.Width == 0 || monitor.Resolution.Height == 0)
 					{
 						break;
@@ -288,7 +288,7 @@ namespace MibeNia
 					// the list, so a zero size saved in the middle drops every later entry.
 					for(int nh = 0; nh < 3; ++nh)
 					{
-						uint hval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), 0, profileName);
+						uint hval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), 0, profilePath);
 						if(hval == 0)
 						{
 							break;
@@ -304,7 +304,7 @@ namespace MibeNia
 						List<uint> vsizeList = new List<uint>();
 						for(int nv = 0; nv < 3; ++nv)
 						{
-							uint vval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeVSplit, (m + 1), (vi + 1), (nv + 1)), 0, profileName);
+							uint vval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeVSplit, (m + 1), (vi + 1), (nv + 1)), 0, profilePath);
 							if(vval == 0)
 							{
 								break;
@@ -325,25 +325,25 @@ namespace MibeNia
 				ret.ProfileItems.Add(pitem);
 			}
 			//Option
-			ret.ShortCutKey.MoveWindowIndex = NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.MoveWindowSCKeyIndex, 0, profileName);
+			ret.ShortCutKey.MoveWindowIndex = NativeMethods.GetPrivateProfileInt(SectionNames.Option, OptionKeys.MoveWindowSCKeyIndex, 0, profilePath);
 
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.ChangeNextSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.ChangeNextSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.ChangeNext = Convert.ToUInt32(sbText.ToString(), 16);
 
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.ChangePrevSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.ChangePrevSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.ChangePrev = Convert.ToUInt32(sbText.ToString(), 16);
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToBottomSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToBottomSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.SnapToBottom = Convert.ToUInt32(sbText.ToString(), 16);
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToLeftSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToLeftSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.SnapToLeft = Convert.ToUInt32(sbText.ToString(), 16);
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToRightSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToRightSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.SnapToRight = Convert.ToUInt32(sbText.ToString(), 16);
-			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToTopSCKey, "", sbText, (uint)sbText.Capacity, profileName);
+			NativeMethods.GetPrivateProfileString(SectionNames.Option, OptionKeys.SnapToTopSCKey, "", sbText, (uint)sbText.Capacity, profilePath);
 			if(sbText.Length > 0)
 				ret.ShortCutKey.SnapToTop = Convert.ToUInt32(sbText.ToString(), 16);
 
