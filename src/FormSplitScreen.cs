@@ -151,13 +151,13 @@ namespace MibeNia {
             for (localx = 0; localx < MaxSplitCount; localx++) {
                 if (splitterH[localx] != null) {
                     // Neither side of a divider can be dragged below 128 pixels.
-                    splitterH[localx].MinSize = 128;
-                    splitterH[localx].MinExtra = 128;
+                    splitterH[localx].MinSize = Program.MinimumSplitSize;
+                    splitterH[localx].MinExtra = Program.MinimumSplitSize;
                 }
                 for (localy = 0; localy < MaxSplitCount; localy++) {
                     if (splitterV[localx][localy] != null) {
-                        splitterV[localx][localy].MinSize = 128;
-                        splitterV[localx][localy].MinExtra = 128;
+                        splitterV[localx][localy].MinSize = Program.MinimumSplitSize;
+                        splitterV[localx][localy].MinExtra = Program.MinimumSplitSize;
                     }
                 }
             }

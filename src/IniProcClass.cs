@@ -181,7 +181,6 @@ namespace MibeNia
 
 					for(int nh = 0; nh < pitem.Monitors[m].HSize.Length; nh++)
 					{
-						string str = String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1));
 						NativeMethods.WritePrivateProfileString(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), pitem.Monitors[m].HSize[nh].ToString(), profilePath);
 					}
 					for(int vi = 0; vi < pitem.Monitors[m].VSize.Length; vi++)
@@ -236,7 +235,7 @@ namespace MibeNia
 			StringBuilder sbText = new StringBuilder(1024);
 
 			// ProfileInfo
-			uint ProfileCount     = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, 4, profilePath);
+			uint ProfileCount     = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.ProfileCount, Program.MaxTemplateCount, profilePath);
 			// A missing key yields 1, which becomes index 0 below; a stored 0 wraps the unsigned
 			// value to uint.MaxValue.
 			ret.SelectedNumber = NativeMethods.GetPrivateProfileInt(SectionNames.ProfileInfo, ProfileInfoKeys.SelectedNumber, 1, profilePath);
@@ -286,7 +285,7 @@ namespace MibeNia
 					List<uint> hsizeList = new List<uint>();
 					// At most three horizontal sizes per monitor are read, and a zero value ends
 					// the list, so a zero size saved in the middle drops every later entry.
-					for(int nh = 0; nh < 3; ++nh)
+					for(int nh = 0; nh < Program.MaxSplitCount; ++nh)
 					{
 						uint hval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeHSplit, (m + 1), (nh + 1)), 0, profilePath);
 						if(hval == 0)
@@ -302,7 +301,7 @@ namespace MibeNia
 					for(int vi = 0; vi < hsizeList.Count; ++vi)
 					{
 						List<uint> vsizeList = new List<uint>();
-						for(int nv = 0; nv < 3; ++nv)
+						for(int nv = 0; nv < Program.MaxSplitCount; ++nv)
 						{
 							uint vval = NativeMethods.GetPrivateProfileInt(sectionProfile, String.Format(ProfileItemKeys.MonHSizeVSplit, (m + 1), (vi + 1), (nv + 1)), 0, profilePath);
 							if(vval == 0)
