@@ -348,7 +348,7 @@ namespace MibeNia
             finally
             {
 				if(g!=null)
-			        ((IDisposable)g).Dispose();
+			        g.Dispose();
             }
         }
 

@@ -451,7 +451,7 @@ namespace MibeNia {
                             localPositionOffset = localPosition;// 位置を残しておく
                         }
                     }
-                    vsize.Add((UInt32)ClientRectangle.Height - (UInt32)localPositionOffset);
+                    vsize.Add((UInt32)ClientRectangle.Height - localPositionOffset);
 
                     // 尻合わせをする
                     sum = 0;

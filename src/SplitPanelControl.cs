@@ -226,7 +226,7 @@ namespace MibeNia
         private void DrawSplitter(Orientation orient, Graphics g)
         {
             Pen penLine;
-            Pen penBack = new Pen(SystemColors.ControlText, (float)this.splitBackLineSize);
+            Pen penBack = new Pen(SystemColors.ControlText, this.splitBackLineSize);
             if (orient == Orientation.Horizontal)
             {
 				// The horizontal line is highlighted only while the vertical one is unfocused.
